@@ -2,13 +2,14 @@ using CMP.Core.Windows.Models.Database;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Threading.Tasks;
 
 namespace CaptureStartPoint.Helpers
 {
     public static class DatabaseHelper
     {
         private static readonly SqliteDatabase SqliteDatabase = new SqliteDatabase();
-        public static async void InitTables()
+        public static async Task InitTables()
         {
             string query = "CREATE TABLE IF NOT EXISTS Capture (Id INTEGER PRIMARY KEY AUTOINCREMENT, CaptureDate INTEGER, CaptureType TEXT);";
             await SqliteDatabase.ExecuteNonQuery(query);
@@ -20,9 +21,7 @@ namespace CaptureStartPoint.Helpers
 
         public static async void InsertCapture(bool isManual, DateTime date, List<KeyValuePair<string, string>> barcodes, List<string> imagesPaths)
         {
-            // Not awaited, so the table creation can still be running when the inserts below
-            // start.
-            InitTables();
+            await InitTables();
             var keyValues = new Dictionary<string, object>
             {
                 { "CaptureDate",date.Ticks},
