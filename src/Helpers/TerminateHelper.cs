@@ -10,6 +10,7 @@ namespace CaptureStartPoint.Helpers
     {
         private static volatile int Value = 0;
         private static volatile bool running = false;
+        private static volatile int wait = 0;
 
         /// <summary>
         /// Terminate Application Event.
@@ -29,7 +30,6 @@ namespace CaptureStartPoint.Helpers
             Restart();
 
             running = true;
-            int wait = 0;
 
             new Thread(() =>
             {
@@ -79,6 +79,8 @@ namespace CaptureStartPoint.Helpers
             // Defaults to 20 minutes and writes the value back so the setting always exists.
             Value = AppSettingsHelper.Get<int>(SettingOption.TimeOutTime, 20);
             AppSettingsHelper.Set(SettingOption.TimeOutTime, Value);
+            // The current minute starts again too, so the count runs from the last input.
+            wait = 10 * 60;
         }
     }
 }
