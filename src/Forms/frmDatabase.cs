@@ -104,8 +104,10 @@ namespace CaptureStartPoint.Forms
             // The loaded table must have an ImagePath column, or this indexer throws.
             var filePath = DataFormat.GetString(dataRow["ImagePath"]);
             if (!File.Exists(filePath)) return;
-            var dlg = new dlgImagesListViewer(new List<string> { filePath });
-            dlg.ShowDialog();
+            using (var dlg = new dlgImagesListViewer(new List<string> { filePath }))
+            {
+                dlg.ShowDialog();
+            }
         }
 
         #region Designer

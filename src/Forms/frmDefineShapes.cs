@@ -300,18 +300,19 @@ namespace CaptureStartPoint.Forms
 
         private void extendedButtonNewShape_Click(object sender, EventArgs e)
         {
-            dlgAddShape dlg = new dlgAddShape();
-
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (dlgAddShape dlg = new dlgAddShape())
             {
-                var newShape = dlg.Shape;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    var newShape = dlg.Shape;
 
-                // The session is saved right after the shape is added, so the new shape persists
-                // even if the form is not closed normally.
-                Scene.AddShape(newShape);
-                Session.WriteSession();
+                    // The session is saved right after the shape is added, so the new shape persists
+                    // even if the form is not closed normally.
+                    Scene.AddShape(newShape);
+                    Session.WriteSession();
 
-                shapesControl.BindData(newShape.Number);
+                    shapesControl.BindData(newShape.Number);
+                }
             }
         }
 

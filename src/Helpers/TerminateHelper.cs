@@ -11,6 +11,7 @@ namespace CaptureStartPoint.Helpers
         private static volatile int Value = 0;
         private static volatile bool running = false;
         private static volatile int wait = 0;
+        private static Thread thread;
 
         /// <summary>
         /// Terminate Application Event.
@@ -27,11 +28,12 @@ namespace CaptureStartPoint.Helpers
                 return;
             }
 
+            thread?.Join();
             Restart();
 
             running = true;
 
-            new Thread(() =>
+            (thread = new Thread(() =>
             {
                 while (running)
                 {
@@ -41,13 +43,13 @@ namespace CaptureStartPoint.Helpers
                     while (running && wait > 0)
                     {
                         Thread.Sleep(100);
-                        wait--;
+                        Interlocked.Decrement(ref wait);
                     }
                     // Value counts idle minutes left; at zero the event is raised again every
                     // minute until Restart or Stop.
                     if (Value > 0)
                     {
-                        Value--;
+                        Interlocked.Decrement(ref Value);
                     }
                     if (Value == 0)
                     {
@@ -55,7 +57,7 @@ namespace CaptureStartPoint.Helpers
                     }
                 }
             })
-            { Priority = ThreadPriority.Lowest }.Start();
+            { Priority = ThreadPriority.Lowest }).Start();
         }
 
         /// <summary>
