@@ -1,4 +1,5 @@
 // Replacement of the maker's CMP.Core framework, which can't be had (see README).
+using CMP.Core.Helpers;
 using CMP.Core.Interfaces;
 using CMP.Core.Models;
 using CMP.Core.Models.Shape;
@@ -32,7 +33,7 @@ namespace CMP.Core.Extensions
         /// </summary>
         public static void Draw(this IImage image, Size originSize, List<IShape> shapes, List<Transformation> transformations, Color? shapesColor, bool applyTransformations, bool drawNames, bool fillShapes, Guid? selectedShapeId)
         {
-            var scale = new PointF(image.Width / (float)originSize.Width, image.Height / (float)originSize.Height);
+            var scale = MathHelper.CalculateFactor(image.Size, originSize);
 
             using (var graphics = Graphics.FromImage(image.Bitmap))
             using (var font = new Font(FontFamily.GenericSansSerif, 10))
