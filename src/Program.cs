@@ -25,9 +25,9 @@ namespace CaptureStartPoint
                 return;
             }
 
-            var fmrMain = new frmMainForm();
-            StartupHelper.MainForm = fmrMain;
-            Application.Run(fmrMain);
+            var frmMain = new frmMainForm();
+            StartupHelper.MainForm = frmMain;
+            Application.Run(frmMain);
 
             // Runs only after the main form has closed and the message loop has returned.
             StartupHelper.EndInitVersion();
