@@ -34,7 +34,7 @@ namespace CaptureStartPoint.Tests
             };
             DatabaseHelper.InsertCapture(true, new DateTime(2026, 12, 14, 10, 30, 45), barcodes, new List<string> { "/captures/1.png" });
 
-            Assert.True(FormsHelper.WaitFor(() => DatabaseHelper.RetriveAllFileData(DefaultFile).Rows.Count == 2));
+            Assert.True(FormsHelper.WaitFor(() => DatabaseHelper.RetrieveAllFileData(DefaultFile).Rows.Count == 2));
         }
 
         [Fact]
@@ -42,7 +42,7 @@ namespace CaptureStartPoint.Tests
         {
             InsertCapture();
 
-            var rows = DatabaseHelper.RetriveAllFileData(DefaultFile).Rows.Cast<DataRow>().ToList();
+            var rows = DatabaseHelper.RetrieveAllFileData(DefaultFile).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new[] { "CODE-1", "CODE-2" }, rows.Select(r => r["Barcode"].ToString()).OrderBy(x => x));
             Assert.All(rows, r =>
             {
@@ -51,7 +51,7 @@ namespace CaptureStartPoint.Tests
                 Assert.Equal("/captures/1.png", r["ImagePath"].ToString());
             });
 
-            Assert.Equal(0, DatabaseHelper.RetriveAllFileData(Path.Combine(Folder, "Missing.db")).Rows.Count);
+            Assert.Equal(0, DatabaseHelper.RetrieveAllFileData(Path.Combine(Folder, "Missing.db")).Rows.Count);
         }
 
         [Fact]

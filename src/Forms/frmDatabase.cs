@@ -85,7 +85,7 @@ namespace CaptureStartPoint.Forms
             groupBox2.Text = "Selected file data".T() + " " + databaseName;
             try
             {
-                var dt = DatabaseHelper.RetriveAllFileData(databasePath);
+                var dt = DatabaseHelper.RetrieveAllFileData(databasePath);
 
                 dataGridViewData.AutoGenerateColumns = true;
                 dataGridViewData.DataSource = dt;

@@ -60,7 +60,7 @@ namespace CaptureStartPoint.Helpers
             }
         }
 
-        public static DataTable RetriveAllFileData(string filePath)
+        public static DataTable RetrieveAllFileData(string filePath)
         {
             DataTable result = new DataTable();
             try
