@@ -16,7 +16,7 @@ namespace CMP.Core.Models.Camera
     public class CameraScene
     {
         private IImage image;
-        private volatile bool isTaskRuning;
+        private volatile bool isTaskRunning;
         private volatile List<ScanBarcodeResult> lastResults = new List<ScanBarcodeResult>();
 
         public string Name { get; set; }
@@ -30,7 +30,7 @@ namespace CMP.Core.Models.Camera
 
         public ImageData ImageData { get; private set; }
 
-        public bool IsTaskRuning => isTaskRuning;
+        public bool IsTaskRuning => isTaskRunning;
 
         /// <summary>
         /// Get returns a copy that the caller disposes; set keeps a copy.
@@ -62,7 +62,7 @@ namespace CMP.Core.Models.Camera
         /// </summary>
         public void ScanBarcodes(IImage image, Action<List<ScanBarcodeResult>, IImage> done, bool doubleCheck)
         {
-            isTaskRuning = true;
+            isTaskRunning = true;
             IImage copy = null;
             image.CopyFromImageTo(ref copy);
             var shapes = Shapes.Select(s => new { s.ID, s.Bounds }).ToList();
@@ -96,7 +96,7 @@ namespace CMP.Core.Models.Camera
                 finally
                 {
                     copy.Dispose();
-                    isTaskRuning = false;
+                    isTaskRunning = false;
                 }
             });
         }
