@@ -17,10 +17,6 @@ namespace CMP.Core.Windows.Helpers
             set { AppSettingsHelper.Set(SettingOption.MaxImageHeight, value); }
         }
 
-        public static bool DoubleCheckLink
-        {
-            get { return AppSettingsHelper.Get(SettingOption.DoubleCheckLink, false); }
-            set { AppSettingsHelper.Set(SettingOption.DoubleCheckLink, value); }
-        }
+        public static bool DoubleCheckLink => AppSettingsHelper.Get(SettingOption.DoubleCheckLink, false);
     }
 }
